@@ -208,6 +208,14 @@ set;
 
 
 
+public interface IOsAppMode:torneTec.CmnEcuConfigBaseServices.IModuleContainer
+{
+
+
+}
+
+
+
 public interface IOsCounter:torneTec.CmnEcuConfigBaseServices.IModuleContainer
 {
 [ComponentModel.Description("As defined by OSEK")]

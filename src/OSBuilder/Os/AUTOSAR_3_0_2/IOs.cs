@@ -213,6 +213,14 @@ set;
 
 
 
+public interface IOsAppMode:torneTec.CmnEcuConfigBaseServices.IModuleContainer
+{
+
+
+}
+
+
+
 public interface IOsCounter:torneTec.CmnEcuConfigBaseServices.IModuleContainer
 {
 [ComponentModel.Description("Maximum possible allowed value of the system counter in ticks.")]
@@ -282,6 +290,19 @@ get;
 }
 
         
+
+}
+
+
+
+public interface IOsTaskAutostart:torneTec.CmnEcuConfigBaseServices.IModuleContainer
+{
+[ComponentModel.Description("Reference to application modes in which that task is activated on startup of the OS")]
+IParameters<string> OsTaskAppModeRef
+{
+get;
+}
+
 
 }
 

@@ -173,6 +173,12 @@ namespace torneTec.SystemDesk.Components.OSBuilder.Os.torneTec_3_2_1 {
 	}
 
 	/// <summary>
+	/// OsAppMode is the object used to define OSEK OS properties for an OSEK OS application mode. No standard attributes are defined for AppMode.
+	/// </summary>
+	public interface IOsAppMode:torneTec.CmnEcuConfigBaseServices.IModuleContainer {
+	}
+
+	/// <summary>
 	/// Counters are system entities which may increment on a trigger source, e.g. a timer interrupt, independently of any other activity. Each counter has a system-specific unit, which is defined by the custom-specific part of the OIL file. The counter object specifies attributes for counters. Only those counters which are referenced by an object of the type OsAlarm may be specified. Additionally the system counter shall be defined.
 	/// </summary>
 	public interface IOsCounter:torneTec.CmnEcuConfigBaseServices.IModuleContainer {
