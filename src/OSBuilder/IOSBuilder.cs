@@ -52,6 +52,15 @@ namespace torneTec.SystemDesk.Components
         bool GenerateRunnableSchedule(EcuConfiguration ecuConfiguration, bool runsInteractive);
 
         /// <summary>
+        /// Regenerates the schedule settings after an initial crude partition (configuration) effected by the Generate Runnable 
+        /// Scheduler command: the tasks and their alarms are kept, each runnable of a timing event is mapped to the task whose cycle 
+        /// fits its period, a new task is created only where none fits, and positions and priorities are renumbered.
+        /// Returns false if the runnable schedule has not been generated yet.
+        /// </summary>
+        /// <param name="runsInteractive">True if software tests are not run</param>
+        bool UpdateRunnableSchedule(EcuConfiguration ecuConfiguration, bool runsInteractive);
+
+        /// <summary>
         /// assigns/initializes an OsConfig for VET including all relevant mappings
         /// </summary>
         IModule InitializeOsConfigurationForVet(IOs osConfig, EcuConfiguration ecuConfig, PluginMessageMode messageMode);

@@ -17,6 +17,10 @@ namespace torneTec.SystemDesk.Components.OSBuilder
             {
                 return osBuilder.GenerateRunnableSchedule(ecuConfiguration, true);
             }
+            if (commandName == UpdateRunnableScheduleGuiCommand)
+            {
+                return osBuilder.UpdateRunnableSchedule(ecuConfiguration, true);
+            }
             throw new ArgumentException("Unknown GUI command: " + commandName, nameof(commandName));
         }
     }

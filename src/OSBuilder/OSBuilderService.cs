@@ -35,6 +35,27 @@ namespace torneTec.SystemDesk.Components.OSBuilder
         }
 
         /// <summary>
+        /// Maps the timing runnables anew to the tasks of the generated runnable schedule, keeping its tasks and alarms.
+        /// </summary>
+        public bool UpdateRunnableSchedule(EcuConfiguration ecuConfiguration, bool runsInteractive)
+        {
+            PluginMessageMode messageMode = MessageMode(runsInteractive);
+            List<IRunnableEntityMapping> runnables = TimingRunnables(ecuConfiguration, messageMode);
+            if (runnables == null)
+            {
+                return false;
+            }
+            IOs os = FindOs(ecuConfiguration);
+            if (os == null || !os.OsCounter.Any() || !os.OsTask.Any())
+            {
+                PluginMessages.Report("OS Builder: the runnable schedule must be generated first.", messageMode);
+                return false;
+            }
+            MapRunnables(os, runnables, ecuConfiguration);
+            return true;
+        }
+
+        /// <summary>
         /// Makes osConfig (a new OS module when it is null) the ECU configuration's torneTec_Sim OS module, initialises
         /// it and maps the timing runnables to its tasks. Returns null, and changes nothing, when there is no timing runnable.
         /// </summary>

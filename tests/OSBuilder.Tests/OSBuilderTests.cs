@@ -100,6 +100,33 @@ namespace torneTec.SystemDesk.Components.OSBuilder.Tests
         }
 
         [Fact]
+        public void UpdateKeepsTheGeneratedTasksAndMapsTheRunnablesAnew()
+        {
+            EcuConfiguration ecu = Ecu(("A", "Ev1", 0.001), ("B", "Ev3", 0.003));
+            Assert.True(osBuilder.GenerateRunnableSchedule(ecu, false));
+            AddRunnable(ecu, "C", "Ev8", 0.008);
+            AddRunnable(ecu, "C", "Ev5", 0.005);
+            ecu.TimingEventPeriods["Ev3"] = 0.010;
+
+            Assert.True(OSBuilderGuiCommands.Run(OSBuilderGuiCommands.UpdateRunnableScheduleGuiCommand, osBuilder, ecu));
+
+            Assert.Equal("Task_1000us p3 c1000: Ev1@0 Ev8@1; Task_3000us p2 c3000:; Task_5000us p1 c5000: Ev5@0 Ev3@1", Schedule(ecu));
+        }
+
+        [Fact]
+        public void UpdateFailsWhenNothingWasGenerated()
+        {
+            EcuConfiguration ecu = Ecu(("A", "Ev1", 0.001));
+            Assert.False(osBuilder.UpdateRunnableSchedule(ecu, false));
+            Assert.Empty(ecu.Modules.OfType<IOs>());
+
+            ecu.Modules.Add(ModuleFactory.CreateModule<IOs>("Os"));
+            Assert.False(osBuilder.UpdateRunnableSchedule(ecu, false));
+            Assert.Empty(ecu.Modules.OfType<IOs>().Single().OsTask);
+            Assert.Null(Mapping(ecu, "Ev1").MappedToTaskRef);
+        }
+
+        [Fact]
         public void VetInitialisationReplacesTheEarlierOsModule()
         {
             EcuConfiguration ecu = Ecu(("A", "Ev1", 0.001));
