@@ -89,7 +89,7 @@ namespace torneTec.SystemDesk.Components.OSBuilder.Os.torneTec_3_2_1 {
 		IOsAlarmAction OsAlarmAction { get; }
 
 		/// <summary>
-		/// Gets the list of possible Alarm autostrats
+		/// Gets the list of possible Alarm autostarts
 		/// </summary>
 		[System.ComponentModel.Description("If present this container defines if an alarm is started automatically at system start-up depending on the application mode.")]
 		IContainers<IOsAlarmAutostart> OsAlarmAutostart { get; }
@@ -109,7 +109,7 @@ namespace torneTec.SystemDesk.Components.OSBuilder.Os.torneTec_3_2_1 {
 		IContainers<IOsAlarmActivateTask> OsAlarmActivateTask { get; }
 
 		/// <summary>
-		/// Gets the list of event to be set when alarm action is SetAnEvent
+		/// Gets the list of event to be set when alarm action is SetEvent
 		/// </summary>
 		[System.ComponentModel.Description("This container specifies the parameters to set an event")]
 		IContainers<IOsAlarmSetEvent> OsAlarmSetEvent { get; }
